@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class HttpManager : MonoBehaviour
 {
-    private const string strDomain = @"http://192.168.1.107";
+    public string strDomain = @"http://192.168.1.107/";
     private static HttpManager m_HttpManager;
     private static bool m_BeLogin = true;
 
@@ -17,6 +17,7 @@ public class HttpManager : MonoBehaviour
 
     public void SendInfo()
     {
+        StartCoroutine(SendHttp());
     }
 
     private IEnumerator SendHttp()
