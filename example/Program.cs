@@ -17,7 +17,7 @@ public static class Program
         new GameObject("Timed").AddComponent<DestroyByTime>().m_Time = 0.25f;
         new GameObject().AddComponent<ShowFPS>();
         var http = new GameObject().AddComponent<HttpManager>();
-        http.strDomain = "http://127.0.0.1:8000/";
+        http.strDomain = "http://127.0.0.1:8000";
         new GameObject().AddComponent<SimpleQuery>().dbManager = new SimpleSQL.SimpleSQLManager();
 
         for (int i = 0; i < 60; i++) Engine.Frame();

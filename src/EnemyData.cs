@@ -45,15 +45,14 @@ public class EnemyData {
         return m_DayRefresh;
     }
     /// <summary>
-    /// Returns a new list of entries whose Day equals the current level, read from the field, so an
-    /// unset level matches Day zero.
+    /// Returns a new list of entries whose Day equals the current level.
     /// </summary>
     public static List<DB_DayRefresh> GetDayRefresh()
     {
         List<DB_DayRefresh> pList = new List<DB_DayRefresh>();
         foreach (DB_DayRefresh refresh in m_DayRefresh.Values)
         {
-            if (refresh.Day == m_Level)
+            if (refresh.Day == Level)
             {
                 pList.Add(refresh);
             }

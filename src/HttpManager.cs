@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class HttpManager : MonoBehaviour
 {
-    public string strDomain = @"http://192.168.1.107/";
+    public string strDomain = @"http://192.168.1.107";
     private static HttpManager m_HttpManager;
     private static bool m_BeLogin = true;
 
@@ -22,7 +22,7 @@ public class HttpManager : MonoBehaviour
 
     private IEnumerator SendHttp()
     {
-        var strURL = strDomain + strSelf;
+        var strURL = strDomain + "/" + strSelf;
         if (CheckNet())
         {
             var www = new WWW(strURL);

@@ -60,9 +60,9 @@ public class ScriptTests
     public void EnemyDataReadsTheNextLevelsDay()
     {
         PlayerPrefs.SetInt("MaxFinish", 1);
-        Assert.Equal(2, EnemyData.Level);
         EnemyData.InitDayRefrensh();
         Assert.Equal(new[] { 3, 5 }, EnemyData.GetDayRefresh().Select(r => r.Id).Order());
+        Assert.Equal(2, EnemyData.Level);
     }
 
     [Fact]
@@ -89,7 +89,7 @@ public class ScriptTests
         var paths = new List<string>();
         _ = Task.Run(async () => { while (true) { var c = await listener.GetContextAsync(); paths.Add(c.Request.Url.AbsolutePath); c.Response.Close(); } });
         var http = new GameObject().AddComponent<HttpManager>();
-        http.strDomain = url;
+        http.strDomain = url.TrimEnd('/');
         async Task Send()
         {
             http.SendInfo();
